@@ -17,6 +17,7 @@ public class ConverterTests
         Assert.Equal(12.50m, converter.Convert("12,50", typeof(decimal), null, null));
         Assert.Equal(12, converter.Convert("12.75", typeof(int), null, null));
         Assert.Equal(12.50m, converter.ConvertBack("12,50", typeof(decimal), null, null));
+        Assert.Equal(12.50m, converter.ConvertBack("12.50", typeof(decimal), null, null));
         Assert.Null(converter.Convert("", typeof(string), null, null));
         Assert.Throws<FormatException>(() => converter.Convert("twelve", typeof(string), null, null));
     }

@@ -87,8 +87,15 @@ namespace ZenbeMex.DCMS.FrontEnd.SL.Converters
                     // Dutch language is the only default language for now
                     CultureInfo custInfo = new CultureInfo("nl-NL");
 
-                    // Input is always read as nl-NL with no special case for a dot, so "12,50"
-                    // gives 12.50 but "12.50" gives 1250.
+                    // As in Convert, a string with a dot is read as en-GB, so "12.50" and
+                    // "12,50" both give 12.50.
+                    string temp = value as string;
+
+                    if (temp != null && temp.Contains("."))
+                    {
+                        custInfo = new CultureInfo("en-GB");
+                    }
+
                     converterValue = System.Convert.ToDecimal(value, custInfo);
                 }
                 catch (System.InvalidCastException)
